@@ -86,11 +86,11 @@ namespace ITInfrastructure
 
         private void ShowPhoto()
         {
+            logo = companyTable.Rows[0]["CmpLogo"].ToString();
             if (!logo.Equals(""))
             {
                 try
                 {
-                    logo = companyTable.Rows[0]["CmpLogo"].ToString();
                     picLogo.Image = Image.FromFile(logo);
                 }
                 catch (Exception err)

@@ -1,0 +1,51 @@
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ITInfrastructure.Tests
+{
+    public class CompanyTests : WindowTest
+    {
+        [Fact]
+        public void CompanyButtonOpensCompanyWindowAndClosingShowsMainWindow()
+        {
+            Click(main, "btnCompany");
+            frmCompany company = Window<frmCompany>();
+            Assert.True(company.Visible);
+            Assert.False(main.Visible);
+
+            company.Close();
+            Assert.True(main.Visible);
+        }
+
+        [Fact]
+        public void EditAndSaveWritesTheCompanyRow()
+        {
+            Click(main, "btnCompany");
+            frmCompany company = Window<frmCompany>();
+            Click(company, "btnEdit");
+            Type(company, "txtCmpName", "Acme IT");
+            Type(company, "txtCompCity", "Boston");
+            Click(company, "btnSave");
+
+            Assert.Equal("Acme IT|Boston", Scalar("SELECT CmpName || '|' || CmpCity FROM tblCompanyinformation"));
+        }
+
+        [Fact]
+        public void SavedLogoPathShowsThePicture()
+        {
+            string jpg = Path.Combine(Application.StartupPath, "logo.jpg");
+            using (var picture = new Bitmap(8, 8)) picture.Save(jpg, ImageFormat.Jpeg);
+            Click(main, "btnCompany");
+            frmCompany company = Window<frmCompany>();
+            Click(company, "btnEdit");
+            Type(company, "txtLogoPath", jpg);
+            Click(company, "btnSave");
+
+            Assert.Equal(jpg, Scalar("SELECT CmpLogo FROM tblCompanyinformation"));
+            Assert.NotNull(Find<PictureBox>(company, "picLogo").Image);
+        }
+    }
+}
