@@ -105,7 +105,7 @@ namespace ITInfrastructure
             vendorAdapter.Fill(vendorTable);
 
             //This will assign each text box to associated column in the table
-            txtID.DataBindings.Add("Text", vendorTable,"vendorID");
+            txtID.DataBindings.Add("Text", vendorTable, "vendorID", false, DataSourceUpdateMode.Never);
             txtCompany.DataBindings.Add("Text", vendorTable, "VendCompany");
             txtLastName.DataBindings.Add("Text", vendorTable, "vendLName"); 
             txtFirstName.DataBindings.Add("Text", vendorTable, "vendFName"); 
@@ -995,7 +995,8 @@ namespace ITInfrastructure
         #region Edit Button For Checking Code
         private void btnEditV_Click(object sender, EventArgs e)
         {            
-            
+            //begin the edit that Cancel drops (Mono's bindings don't begin it)
+            if (vendorManager.Count > 0) ((DataRowView)vendorManager.Current).BeginEdit();
             SetState("Edit");
         }
 
