@@ -10,6 +10,9 @@ namespace ITInfrastructure
         private Button btnVendors;
         private Button btnReports;
         private Button btnExit;
+        private Label lblItemID;
+        private TextBox txtItemID;
+        private Button btnStockCount;
         private readonly System.ComponentModel.IContainer components = null;
 
         public frmMainForm()
@@ -40,6 +43,17 @@ namespace ITInfrastructure
             Close();
         }
 
+        private void btnStockCount_Click(object sender, EventArgs e)
+        {
+            if (!int.TryParse(txtItemID.Text, out _))
+            {
+                MessageBox.Show("The Item ID must be a whole number.", "Stock Count",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            MessageBox.Show("Items in stock: " + new StockCountings().StockCounter(txtItemID.Text), "Stock Count");
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -55,6 +69,9 @@ namespace ITInfrastructure
             this.btnVendors = new Button();
             this.btnReports = new Button();
             this.btnExit = new Button();
+            this.lblItemID = new Label();
+            this.txtItemID = new TextBox();
+            this.btnStockCount = new Button();
             this.SuspendLayout();
             // 
             // btnCompany
@@ -97,20 +114,50 @@ namespace ITInfrastructure
             this.btnExit.UseVisualStyleBackColor = true;
             this.btnExit.Click += new EventHandler(this.btnExit_Click);
             // 
+            // lblItemID
+            // 
+            this.lblItemID.AutoSize = true;
+            this.lblItemID.Location = new Point(12, 55);
+            this.lblItemID.Name = "lblItemID";
+            this.lblItemID.Size = new Size(44, 13);
+            this.lblItemID.TabIndex = 4;
+            this.lblItemID.Text = "Item ID:";
+            // 
+            // txtItemID
+            // 
+            this.txtItemID.Location = new Point(118, 52);
+            this.txtItemID.Name = "txtItemID";
+            this.txtItemID.Size = new Size(100, 20);
+            this.txtItemID.TabIndex = 5;
+            // 
+            // btnStockCount
+            // 
+            this.btnStockCount.Location = new Point(224, 48);
+            this.btnStockCount.Name = "btnStockCount";
+            this.btnStockCount.Size = new Size(100, 28);
+            this.btnStockCount.TabIndex = 6;
+            this.btnStockCount.Text = "&Stock Count";
+            this.btnStockCount.UseVisualStyleBackColor = true;
+            this.btnStockCount.Click += new EventHandler(this.btnStockCount_Click);
+            // 
             // frmMainForm
             // 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.LightSteelBlue;
-            this.ClientSize = new Size(442, 52);
+            this.ClientSize = new Size(442, 88);
             this.Controls.Add(this.btnCompany);
             this.Controls.Add(this.btnVendors);
             this.Controls.Add(this.btnReports);
             this.Controls.Add(this.btnExit);
+            this.Controls.Add(this.lblItemID);
+            this.Controls.Add(this.txtItemID);
+            this.Controls.Add(this.btnStockCount);
             this.Name = "frmMainForm";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "IT Infrastructure";
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }
