@@ -28,7 +28,7 @@ namespace ITInfrastructure
         double purchaseBalance = 0;
         frmReports originalForm = null;
         StreamWriter outputfile;
-        string dataFolderPathh = @"C:\DataOutput\";
+        string dataFolderPathh = @"C:\DataOutput";
         int z;
         int firstFileNum = 0;
         int secondFileNum = 0;
@@ -93,7 +93,7 @@ namespace ITInfrastructure
         #region Database Connectivity
         private void ConnectToDatabase()
         {
-            myDataConnection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Data Source = " + Application.StartupPath + @"\Database\GalviDor.mdb");
+            myDataConnection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Data Source = " + Application.StartupPath + @"\Database\ITConstructor.mdb");
             customerCommand = new OleDbCommand("SELECT * FROM tblCustomers", myDataConnection);
             customerAdapter = new OleDbDataAdapter();
             customerTable = new DataTable();

@@ -1,0 +1,66 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ITInfrastructure.Tests
+{
+    public class ReportTests : WindowTest
+    {
+        readonly frmReport03 report;
+
+        public ReportTests()
+        {
+            // The report writes under its Windows folder name C:\DataOutput, which here is a
+            // name in the working folder.
+            Directory.SetCurrentDirectory(Application.StartupPath);
+            Execute("INSERT INTO tblVendors (VendorID, VendCompany, VendLName, VendFName) VALUES (1, 'Acme Parts', 'Smith', 'Ann');" +
+                    "INSERT INTO tblPurchase VALUES (1, 1, '2026-03-15 00:00:00', 1.5, 2.5, 100, 0);" +
+                    "INSERT INTO tblPurchaseCart (POID, POItemID, POItemAmount, PODescription, POCost) VALUES (1, 1, 2, 'Router', 40), (1, 2, 3, 'Cable', 5);" +
+                    "INSERT INTO tblCustomers VALUES (1, 'Doe', 'J', 'Jane');" +
+                    "INSERT INTO tblInvoice VALUES (1, 1, '2026-04-01 00:00:00');" +
+                    "INSERT INTO tblInvoiceCart (IDinvoice, invItemID, invItemAmount, invItemDescription, invItemCost, invTax, invDuty, invItemTotal) VALUES (1, 1, 1, 'Router sold', 60, 3, 0, 63);");
+            Click(main, "btnReports");
+            Click(Window<frmReports>(), "btnReport03");
+            report = Window<frmReport03>();
+        }
+
+        string Export(string button, string fileName)
+        {
+            Assert.StartsWith("Data exported successfully", Message(() => Click(report, button)));
+            return File.ReadAllText(@"C:\DataOutput\" + DateTime.Now.ToLongDateString() + fileName);
+        }
+
+        [Fact]
+        public void PurchaseToSalesListsEachVendorsPurchaseLinesAndEachCustomersInvoiceLines()
+        {
+            string csv = Export("btnExcel", "Purchase to Invoice0.csv");
+
+            Assert.Contains("Acme Parts", csv);
+            Assert.Contains(",1,2,Router,", csv);
+            Assert.Contains(",1,3,Cable,", csv);
+            Assert.Contains(",1,1,Router sold,", csv);
+        }
+
+        [Fact]
+        public void PurchaseToSalesByDateLeavesOutPurchasesAfterTheRange()
+        {
+            Find<CheckBox>(report, "chkSortByDate").Checked = true;
+            Find<DateTimePicker>(report, "dateTimeFrom").Value = new DateTime(2026, 1, 1);
+            Find<DateTimePicker>(report, "dateTimeTo").Value = new DateTime(2026, 3, 1);
+            string csv = Export("btnExcel", "Purchase to Invoice0.csv");
+
+            Assert.Contains("Acme Parts", csv);
+            Assert.DoesNotContain("Router", csv);
+        }
+
+        [Fact]
+        public void BalanceSummaryHoldsTheHeadingAndEachVendorsTotal()
+        {
+            string csv = Export("btnBalanceSummary", "Balance Summary0.csv");
+
+            Assert.Contains("Summary of Sales = Purchase Orders", csv);
+            Assert.Contains(",,,,Total ,", csv);
+        }
+    }
+}
