@@ -9,7 +9,7 @@ namespace ITInfrastructure.Tests
     public class CompanyTests : WindowTest
     {
         [Fact]
-        public void CompanyButtonOpensCompanyWindowAndClosingShowsMainWindow()
+        public void CompanyButtonOpensCompanyWindowClosingShowsMainWindowAndExitEnds()
         {
             Click(main, "btnCompany");
             frmCompany company = Window<frmCompany>();
@@ -18,6 +18,8 @@ namespace ITInfrastructure.Tests
 
             company.Close();
             Assert.True(main.Visible);
+            Click(main, "btnExit");
+            Assert.True(main.IsDisposed);
         }
 
         [Fact]

@@ -55,6 +55,27 @@ namespace ITInfrastructure.Tests
         }
 
         [Fact]
+        public void ViewDataOpensTheExportFolderInExplorer()
+        {
+            string explorer = Recorder("explorer.exe");
+            Click(report, "btnFolders");
+
+            Assert.EndsWith("DataOutput", Recorded(explorer));
+        }
+
+        [Fact]
+        public void ClosingTheReportShowsTheReportsWindowAndClosingThatShowsTheMainWindow()
+        {
+            report.Close();
+            frmReports reports = Window<frmReports>();
+            Assert.True(reports.Visible);
+            Assert.False(main.Visible);
+
+            reports.Close();
+            Assert.True(main.Visible);
+        }
+
+        [Fact]
         public void BalanceSummaryHoldsTheHeadingAndEachVendorsTotal()
         {
             string csv = Export("btnBalanceSummary", "Balance Summary0.csv");

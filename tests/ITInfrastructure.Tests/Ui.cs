@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -74,6 +75,29 @@ namespace ITInfrastructure.Tests
         protected static T Window<T>() where T : Form
         {
             return Application.OpenForms.OfType<T>().Last();
+        }
+
+        // Lays a program of that name, first on PATH, that records the argument it is
+        // started with; returns its path.
+        protected static string Recorder(string name)
+        {
+            string folder = Path.Combine(Application.StartupPath, "recorders");
+            string program = Path.Combine(folder, name), record = program + ".txt";
+            Directory.CreateDirectory(folder);
+            File.Delete(record);
+            File.WriteAllText(program, "#!/bin/sh\nprintf '%s' \"$1\" > '" + record + ".part' && mv '" + record + ".part' '" + record + "'\n");
+            Process.Start("chmod", "+x '" + program + "'").WaitForExit();
+            if (!Environment.GetEnvironmentVariable("PATH").StartsWith(folder))
+                Environment.SetEnvironmentVariable("PATH", folder + ":" + Environment.GetEnvironmentVariable("PATH"));
+            return program;
+        }
+
+        // The argument the recorder was started with, once it has been.
+        protected static string Recorded(string recorder)
+        {
+            for (int wait = 0; wait < 100 && !File.Exists(recorder + ".txt"); wait++)
+                System.Threading.Thread.Sleep(100);
+            return File.ReadAllText(recorder + ".txt");
         }
 
         // Runs action; the first window of the named type that it opens (a dialog or a
