@@ -15,7 +15,7 @@ namespace ITInfrastructure.Tests
     // (Application.StartupPath) and drives the windows by their controls' names.
     public abstract class WindowTest : IDisposable
     {
-        protected static string DatabaseFile = Path.Combine(Application.StartupPath, "Database", "ITConstructor.mdb");
+        protected static readonly string DatabaseFile = Path.Combine(Application.StartupPath, "Database", "ITConstructor.mdb");
         protected readonly frmMainForm main;
 
         protected WindowTest()
