@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -36,15 +37,18 @@ namespace ITInfrastructure.Tests
         }
 
         [Fact]
-        public void SavedLogoPathShowsThePicture()
+        public void LogoPickedInTheOpenDialogIsSavedAndShown()
         {
             string jpg = Path.Combine(Application.StartupPath, "logo.jpg");
             using (var picture = new Bitmap(8, 8)) picture.Save(jpg, ImageFormat.Jpeg);
             Click(main, "btnCompany");
             frmCompany company = Window<frmCompany>();
-            Click(company, "btnEdit");
-            Type(company, "txtLogoPath", jpg);
-            Click(company, "btnSave");
+            // Mono's open-file dialog: the file name box has the focus, as for a user typing
+            WithDialog("DialogForm", () => Click(company, "btnLogo"), dialog =>
+            {
+                dialog.ActiveControl.Text = jpg;
+                dialog.Controls.OfType<Button>().Single(button => button.Text == "Open").PerformClick();
+            });
 
             Assert.Equal(jpg, Scalar("SELECT CmpLogo FROM tblCompanyinformation"));
             Assert.NotNull(Find<PictureBox>(company, "picLogo").Image);

@@ -141,6 +141,7 @@ namespace ITInfrastructure
             if (dlgOpenLogo.ShowDialog() == DialogResult.OK)
             {
                 txtLogoPath.Text = dlgOpenLogo.FileName;
+                txtLogoPath.DataBindings["Text"].WriteValue();
                 System.Threading.Thread.Sleep(200);
                 SetAppState("edit");
                 btnSave.PerformClick();
