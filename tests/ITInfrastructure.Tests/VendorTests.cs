@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -88,7 +87,7 @@ namespace ITInfrastructure.Tests
         }
 
         [Fact]
-        public void StateSavedInTheStateListIsSuggestedAfterItCloses()
+        public void StateAddedInTheStateListIsSavedAndSuggestedAfterItCloses()
         {
             frmVendor vendor = OpenVendors();
             TextBox state = Find<TextBox>(vendor, "txtState");
@@ -96,8 +95,10 @@ namespace ITInfrastructure.Tests
                     .Invoke(state, new object[] { EventArgs.Empty }),
                 states =>
                 {
-                    var table = (DataTable)Find<DataGridView>(states, "dgvList").DataSource;
-                    table.Rows.Add(null, "MA");
+                    var grid = Find<DataGridView>(states, "dgvList");
+                    Click(states, "btnAdd");
+                    grid.EditingControl.Text = "MA";
+                    grid.EndEdit();
                     Click(states, "btnSave");
                     Click(states, "btnClose");
                 });

@@ -19,6 +19,7 @@ namespace ITInfrastructure
         private OleDbDataAdapter listAdapter;
         private DataTable listTable;
         private DataGridView dgvList;
+        private Button btnAdd;
         private Button btnSave;
         private Button btnClose;
         private readonly System.ComponentModel.IContainer components = null;
@@ -44,6 +45,14 @@ namespace ITInfrastructure
             listAdapter.Fill(listTable);
             dgvList.DataSource = listTable;
             dgvList.Columns[0].Visible = false;
+        }
+
+        //Mono's grid fails on ending a row typed into its new-row line, so Add starts the entry
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            listTable.Rows.Add(listTable.NewRow());
+            dgvList.CurrentCell = dgvList.Rows[dgvList.Rows.Count - 1].Cells[listField];
+            dgvList.BeginEdit(true);
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -84,6 +93,7 @@ namespace ITInfrastructure
         private void InitializeComponent()
         {
             this.dgvList = new DataGridView();
+            this.btnAdd = new Button();
             this.btnSave = new Button();
             this.btnClose = new Button();
             ((System.ComponentModel.ISupportInitialize)(this.dgvList)).BeginInit();
@@ -91,17 +101,28 @@ namespace ITInfrastructure
             // 
             // dgvList
             // 
+            this.dgvList.AllowUserToAddRows = false;
             this.dgvList.Location = new Point(12, 12);
             this.dgvList.Name = "dgvList";
             this.dgvList.Size = new Size(260, 250);
             this.dgvList.TabIndex = 0;
+            // 
+            // btnAdd
+            // 
+            this.btnAdd.Location = new Point(35, 268);
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Size = new Size(75, 28);
+            this.btnAdd.TabIndex = 1;
+            this.btnAdd.Text = "&Add";
+            this.btnAdd.UseVisualStyleBackColor = true;
+            this.btnAdd.Click += new EventHandler(this.btnAdd_Click);
             // 
             // btnSave
             // 
             this.btnSave.Location = new Point(116, 268);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new Size(75, 28);
-            this.btnSave.TabIndex = 1;
+            this.btnSave.TabIndex = 2;
             this.btnSave.Text = "&Save";
             this.btnSave.UseVisualStyleBackColor = true;
             this.btnSave.Click += new EventHandler(this.btnSave_Click);
@@ -111,7 +132,7 @@ namespace ITInfrastructure
             this.btnClose.Location = new Point(197, 268);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new Size(75, 28);
-            this.btnClose.TabIndex = 2;
+            this.btnClose.TabIndex = 3;
             this.btnClose.Text = "&Close";
             this.btnClose.UseVisualStyleBackColor = true;
             this.btnClose.Click += new EventHandler(this.btnClose_Click);
@@ -123,6 +144,7 @@ namespace ITInfrastructure
             this.BackColor = Color.LightSteelBlue;
             this.ClientSize = new Size(284, 306);
             this.Controls.Add(this.dgvList);
+            this.Controls.Add(this.btnAdd);
             this.Controls.Add(this.btnSave);
             this.Controls.Add(this.btnClose);
             this.Name = "frmListEditor";
