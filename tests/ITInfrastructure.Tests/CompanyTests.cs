@@ -39,7 +39,9 @@ namespace ITInfrastructure.Tests
         [Fact]
         public void LogoPickedInTheOpenDialogIsSavedAndShown()
         {
-            string jpg = Path.Combine(Application.StartupPath, "logo.jpg");
+            // Not in the folder the dialog opens on: Mono's dialog can hang when Open is
+            // pressed while it still makes thumbnails of the pictures there.
+            string jpg = Path.Combine(Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Logos")).FullName, "logo.jpg");
             using (var picture = new Bitmap(8, 8)) picture.Save(jpg, ImageFormat.Jpeg);
             Click(main, "btnCompany");
             frmCompany company = Window<frmCompany>();
