@@ -15,11 +15,11 @@ namespace ITInfrastructure.Tests
             // name in the working folder.
             Directory.SetCurrentDirectory(Application.StartupPath);
             Execute("INSERT INTO tblVendors (VendorID, VendCompany, VendLName, VendFName) VALUES (1, 'Acme Parts', 'Smith', 'Ann');" +
-                    "INSERT INTO tblPurchase VALUES (1, 1, '2026-03-15 00:00:00', 1.5, 2.5, 100, 0);" +
-                    "INSERT INTO tblPurchaseCart (POID, POItemID, POItemAmount, PODescription, POCost) VALUES (1, 1, 2, 'Router', 40), (1, 2, 3, 'Cable', 5);" +
+                    "INSERT INTO tblPurchase VALUES (1, 1, '2026-03-15 00:00:00', 1.5, 2.5, 100, 0), (2, 1, '2026-03-20 00:00:00', 0, 0, 11, 0);" +
+                    "INSERT INTO tblPurchaseCart (POID, POItemID, POItemAmount, PODescription, POCost) VALUES (1, 1, 2, 'Router', 40), (1, 2, 3, 'Cable', 5), (2, 3, 1, 'Switch', 10);" +
                     "INSERT INTO tblCustomers VALUES (1, 'Doe', 'J', 'Jane');" +
-                    "INSERT INTO tblInvoice VALUES (1, 1, '2026-04-01 00:00:00');" +
-                    "INSERT INTO tblInvoiceCart (IDinvoice, invItemID, invItemAmount, invItemDescription, invItemCost, invTax, invDuty, invItemTotal) VALUES (1, 1, 1, 'Router sold', 60, 3, 0, 63);");
+                    "INSERT INTO tblInvoice VALUES (1, 1, '2026-04-01 00:00:00'), (2, 1, '2026-04-02 00:00:00');" +
+                    "INSERT INTO tblInvoiceCart (IDinvoice, invItemID, invItemAmount, invItemDescription, invItemCost, invTax, invDuty, invItemTotal) VALUES (1, 1, 1, 'Router sold', 60, 3, 0, 63), (1, 3, 1, 'Switch sold', 20, 0, 0, 20);");
             Click(main, "btnReports");
             Click(Window<frmReports>(), "btnReport03");
             report = Window<frmReport03>();
@@ -31,6 +31,15 @@ namespace ITInfrastructure.Tests
             return File.ReadAllText(@"C:\DataOutput\" + DateTime.Now.ToLongDateString() + fileName);
         }
 
+        // Each order's total is its own lines' amounts and costs (order 2: 1 + 10); the
+        // invoice total holds every line of the invoice (63 + 20), and an invoice with no
+        // lines adds nothing.
+        static void AssertTotals(string csv)
+        {
+            Assert.Contains(",,,,Total ,\"" + 11m.ToString("C") + "\",,Purchase Total ,\"" + 61m.ToString("C") + "\"", csv);
+            Assert.Contains("Invoice Total = ,\"" + 83m.ToString("C") + "\"", csv);
+        }
+
         [Fact]
         public void PurchaseToSalesListsEachVendorsPurchaseLinesAndEachCustomersInvoiceLines()
         {
@@ -40,6 +49,7 @@ namespace ITInfrastructure.Tests
             Assert.Contains(",1,2,Router,", csv);
             Assert.Contains(",1,3,Cable,", csv);
             Assert.Contains(",1,1,Router sold,", csv);
+            AssertTotals(csv);
         }
 
         [Fact]
@@ -81,7 +91,7 @@ namespace ITInfrastructure.Tests
             string csv = Export("btnBalanceSummary", "Balance Summary0.csv");
 
             Assert.Contains("Summary of Sales = Purchase Orders", csv);
-            Assert.Contains(",,,,Total ,", csv);
+            AssertTotals(csv);
         }
     }
 }

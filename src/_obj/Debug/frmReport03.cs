@@ -285,6 +285,7 @@ namespace ITInfrastructure
         {
             ConnectToDatabase();
             pageNumber = 1;
+            countRecordsPrinted = 0;
             PrintDocument pd1 = new PrintDocument();
             pd1.DocumentName = "Purchase to Sales Balance";
             pd1.DefaultPageSettings.Landscape = true;
@@ -297,6 +298,7 @@ namespace ITInfrastructure
                 pd1.Print();
             }
             pd1.Dispose();
+            ZoryOutVariables();
         }
 
 
@@ -328,8 +330,13 @@ namespace ITInfrastructure
                 e.HasMorePages = false;
             }
             
-            for (int i = 0; i < vendorTable.Rows.Count; i++)
+            for (int i = countRecordsPrinted; i < vendorTable.Rows.Count; i++)
             {
+                if (py >= e.MarginBounds.Bottom)
+                {
+                    e.HasMorePages = true;
+                    break;
+                }
                 px = e.MarginBounds.Left; 
                 long venID = Convert.ToInt64(vendorTable.Rows[i]["VendorID"]);
                 string vendors = vendorTable.Rows[i]["VendCompany"].ToString() + " " + vendorTable.Rows[i]["VendLName"].ToString() + " " + vendorTable.Rows[i]["VendFName"].ToString();
@@ -386,6 +393,8 @@ namespace ITInfrastructure
                         e.Graphics.DrawString(POSubtotal.ToString("C"), printFont, Brushes.Black, Total, py);
                         POGrandTotal += POSubtotal;
                         POSubtotal = 0.0m;
+                        POmnt = 0;
+                        POCost = 0.0m;
                     }
                 }
                 e.Graphics.DrawString(POGrandTotal.ToString("C"), printFont, Brushes.Black, e.MarginBounds.Left, e.MarginBounds.Bottom);
@@ -482,6 +491,8 @@ namespace ITInfrastructure
                                 outputfile.Write(outputfile.NewLine);
                                 outputfile.Write(outputfile.NewLine);
                                 POSubtotal = 0.0m;
+                                POmnt = 0;
+                                POCost = 0.0m;
                             }
                         }
                     }
@@ -520,6 +531,8 @@ namespace ITInfrastructure
                             outputfile.Write(outputfile.NewLine);
                             outputfile.Write(outputfile.NewLine);
                             POSubtotal = 0.0m;
+                            POmnt = 0;
+                            POCost = 0.0m;
 
                         }
                     }
@@ -566,12 +579,13 @@ namespace ITInfrastructure
                                         outputfile.Write("\"" + invoiceCartTable.Rows[z]["invTax"].ToString() + "\"" + ",");
                                         outputfile.Write("\"" + invoiceCartTable.Rows[z]["invDuty"].ToString() + "\"" + ",");
                                         outputfile.Write("\"" + invoiceCartTable.Rows[z]["invItemTotal"].ToString() + "\"" + ",");
-                                        inSubtotal = Convert.ToDecimal(invoiceCartTable.Rows[z]["invItemTotal"]);
+                                        inSubtotal += Convert.ToDecimal(invoiceCartTable.Rows[z]["invItemTotal"]);
                                         outputfile.Write(outputfile.NewLine);
                                     }
                                 }
                                 outputfile.Write(outputfile.NewLine);
                                 invGrandtotal += inSubtotal;
+                                inSubtotal = 0.0m;
                                 outputfile.Write(outputfile.NewLine);
                             }
                         }
@@ -600,12 +614,13 @@ namespace ITInfrastructure
                                     outputfile.Write("\"" + invoiceCartTable.Rows[z]["invTax"].ToString() + "\"" + ",");
                                     outputfile.Write("\"" + invoiceCartTable.Rows[z]["invDuty"].ToString() + "\"" + ",");
                                     outputfile.Write("\"" + invoiceCartTable.Rows[z]["invItemTotal"].ToString() + "\"" + ",");
-                                    inSubtotal = Convert.ToDecimal(invoiceCartTable.Rows[z]["invItemTotal"]);
+                                    inSubtotal += Convert.ToDecimal(invoiceCartTable.Rows[z]["invItemTotal"]);
                                     outputfile.Write(outputfile.NewLine);
                                 }
                             }
                             outputfile.Write(outputfile.NewLine);
                             invGrandtotal += inSubtotal;
+                            inSubtotal = 0.0m;
                             outputfile.Write(outputfile.NewLine);
                         }
                     }
@@ -696,6 +711,8 @@ namespace ITInfrastructure
                                 outputfile.Write(",,,,Total ," + "\"" + POSubtotal.ToString("C") + "\"" + ",,Purchase Total ," + "\"" + POGrandTotal.ToString("C") + "\"" + "");
                                 outputfile.Write(outputfile.NewLine);
                                 POSubtotal = 0.0m;
+                                POmnt = 0;
+                                POCost = 0.0m;
                             }
                         }
                     }
@@ -719,6 +736,8 @@ namespace ITInfrastructure
                             outputfile.Write(",,,,Total ," + "\"" + POSubtotal.ToString("C") + "\"" + ",,Purchase Total ," + "\"" + POGrandTotal.ToString("C") + "\"" + "");
                             outputfile.Write(outputfile.NewLine);
                             POSubtotal = 0.0m;
+                            POmnt = 0;
+                            POCost = 0.0m;
                         }
                     }
                 }
@@ -752,10 +771,11 @@ namespace ITInfrastructure
                                 {
                                     if (invoiceID == Convert.ToInt64(invoiceCartTable.Rows[z]["IDinvoice"]))
                                     {
-                                        inSubtotal = Convert.ToDecimal(invoiceCartTable.Rows[z]["invItemTotal"]);
+                                        inSubtotal += Convert.ToDecimal(invoiceCartTable.Rows[z]["invItemTotal"]);
                                     }
                                 }
                                 invGrandtotal += inSubtotal;
+                                inSubtotal = 0.0m;
                             }
                         }
                     }
@@ -773,10 +793,11 @@ namespace ITInfrastructure
                             {
                                 if (invoiceID == Convert.ToInt64(invoiceCartTable.Rows[z]["IDinvoice"]))
                                 {
-                                    inSubtotal = Convert.ToDecimal(invoiceCartTable.Rows[z]["invItemTotal"]);
+                                    inSubtotal += Convert.ToDecimal(invoiceCartTable.Rows[z]["invItemTotal"]);
                                 }
                             }
                             invGrandtotal += inSubtotal;
+                            inSubtotal = 0.0m;
                         }
                     }
                 }
