@@ -28,6 +28,10 @@ namespace ITInfrastructure.Tests
         {
             Click(main, "btnCompany");
             frmCompany company = Window<frmCompany>();
+            // a key pressed in View mode changes nothing
+            TextBox email = Find<TextBox>(company, "txtEmail");
+            Press(email, 'X');
+            Assert.Equal("", email.Text);
             Click(company, "btnEdit");
             Type(company, "txtCmpName", "Acme IT");
             Type(company, "txtCompCity", "Boston");

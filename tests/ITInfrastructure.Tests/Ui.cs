@@ -72,6 +72,13 @@ namespace ITInfrastructure.Tests
                 binding.WriteValue();
         }
 
+        // Presses a character key in a box: the box handles it as it does the keyboard's.
+        protected static void Press(Control box, char key)
+        {
+            object keyMessage = System.Windows.Forms.Message.Create(box.Handle, 0x0102 /* WM_CHAR */, (IntPtr)key, IntPtr.Zero);
+            box.GetType().GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new[] { keyMessage });
+        }
+
         protected static T Window<T>() where T : Form
         {
             return Application.OpenForms.OfType<T>().Last();

@@ -54,6 +54,11 @@ namespace ITInfrastructure.Tests
             search.SelectedIndex = 1;
             Assert.Equal("Smith", lastName.Text);
             Assert.Equal("Ann", Find<TextBox>(vendor, "txtFirstName").Text);
+
+            // Browsing is View mode: a key pressed in a box changes nothing.
+            TextBox street = Find<TextBox>(vendor, "txtStreet");
+            Press(street, 'X');
+            Assert.Equal("", street.Text);
         }
 
         [Fact]

@@ -165,6 +165,8 @@ namespace ITInfrastructure
                     txtCmpState.ReadOnly = true;
                     txtCmpCountry.ReadOnly = true;
                     txtCmpZip.ReadOnly = true;
+                    txtPhone.ReadOnly = true;
+                    txtEmail.ReadOnly = true;
                     txtLogoPath.ReadOnly = true;
                     break;
                 case "edit":
@@ -177,6 +179,8 @@ namespace ITInfrastructure
                     txtCmpState.ReadOnly = false;
                     txtCmpCountry.ReadOnly = false;
                     txtCmpZip.ReadOnly = false;
+                    txtPhone.ReadOnly = false;
+                    txtEmail.ReadOnly = false;
                     break;
             }
         }

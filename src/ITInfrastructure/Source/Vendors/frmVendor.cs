@@ -231,6 +231,7 @@ namespace ITInfrastructure
                     txtLastName.ReadOnly = true;
                     txtFirstName.ReadOnly = true;              
                     txtCompany.ReadOnly = true; 
+                    txtStreet.ReadOnly = true;
                     txtAddress2.ReadOnly = true; 
                     txtCity.ReadOnly = true;
                     txtState.ReadOnly = true;
@@ -263,6 +264,7 @@ namespace ITInfrastructure
                     txtLastName.ReadOnly = false;
                     txtFirstName.ReadOnly = false;                    
                     txtCompany.ReadOnly = false;
+                    txtStreet.ReadOnly = false;
                     txtAddress2.ReadOnly = false;
                     txtCity.ReadOnly = false;
                     txtState.ReadOnly = false;
