@@ -102,13 +102,19 @@ namespace ITInfrastructure.Tests
                 {
                     var grid = Find<DataGridView>(states, "dgvList");
                     Click(states, "btnAdd");
+                    grid.EditingControl.Text = "ME";
+                    grid.EndEdit();
+                    Click(states, "btnSave");
+                    // the saved entry can be changed and saved again while the list is open
+                    grid.CurrentCell = grid.Rows[0].Cells["State"];
+                    grid.BeginEdit(true);
                     grid.EditingControl.Text = "MA";
                     grid.EndEdit();
                     Click(states, "btnSave");
                     Click(states, "btnClose");
                 });
 
-            Assert.Equal("MA", Scalar("SELECT State FROM tblState"));
+            Assert.Equal("MA", Scalar("SELECT group_concat(State) FROM tblState"));
             Assert.True(state.AutoCompleteCustomSource.Contains("MA"));
         }
     }

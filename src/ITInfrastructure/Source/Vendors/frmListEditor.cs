@@ -67,6 +67,9 @@ namespace ITInfrastructure
             OleDbCommandBuilder listBuilder = new OleDbCommandBuilder(listAdapter);
             listAdapter.Update(listTable);
             listBuilder.Dispose();
+            //read back the IDs the database gave added entries, so they can be changed again
+            listTable.Clear();
+            listAdapter.Fill(listTable);
         }
 
         private void btnClose_Click(object sender, EventArgs e)
