@@ -13,7 +13,7 @@ namespace ITInfrastructure
 
     public partial class frmReport03 : Form
     {
-        #region Declerations
+        #region Declarations
         int px = 0;
         int py = 0;
         int pxx = 0;
@@ -28,7 +28,7 @@ namespace ITInfrastructure
         double purchaseBalance = 0;
         frmReports originalForm = null;
         StreamWriter outputfile;
-        string dataFolderPathh = @"C:\DataOutput";
+        string dataFolderPath = @"C:\DataOutput";
         int z;
         int firstFileNum = 0;
         int secondFileNum = 0;
@@ -107,7 +107,7 @@ namespace ITInfrastructure
             invoiceTable = new DataTable();
             invoiceAdapter.SelectCommand = invoiceCommand;
             myDataConnection.Open();
-            invoiceAdapter.Fill(invoiceTable); ;
+            invoiceAdapter.Fill(invoiceTable);
             myDataConnection.Close();
 
             invoiceCartCommand = new OleDbCommand("SELECT * FROM tblInvoiceCart", myDataConnection);
@@ -207,12 +207,12 @@ namespace ITInfrastructure
         #region Directory Exists
         private void CheckIfDirectoryExists()
         {
-            dataFolderPathh = @"C:\DataOutput";
+            dataFolderPath = @"C:\DataOutput";
             try
             {
-                if (!Directory.Exists(dataFolderPathh))
+                if (!Directory.Exists(dataFolderPath))
                 {
-                    Directory.CreateDirectory(dataFolderPathh);
+                    Directory.CreateDirectory(dataFolderPath);
                 }
             }
             catch (Exception er)
@@ -298,7 +298,7 @@ namespace ITInfrastructure
                 pd1.Print();
             }
             pd1.Dispose();
-            ZoryOutVariables();
+            ZeroOutVariables();
         }
 
 
@@ -428,7 +428,7 @@ namespace ITInfrastructure
         private void btnExcel_Click(object sender, EventArgs e)
         {
             CheckIfDirectoryExists();
-            outputfile= new StreamWriter(dataFolderPathh +@"\"+ DateTime.Now.ToLongDateString() + "Purchase to Invoice" + firstFileNum + ".csv");
+            outputfile= new StreamWriter(dataFolderPath +@"\"+ DateTime.Now.ToLongDateString() + "Purchase to Invoice" + firstFileNum + ".csv");
             ConnectToDatabase();
             SendToExcel();
             firstFileNum++;
@@ -633,11 +633,11 @@ namespace ITInfrastructure
             }
             outputfile.Close();
             DisconnectFromDatabase();
-            ZoryOutVariables();
-            MessageBox.Show("Data exported successfully to " + dataFolderPathh);
+            ZeroOutVariables();
+            MessageBox.Show("Data exported successfully to " + dataFolderPath);
         }
 
-        private void ZoryOutVariables()
+        private void ZeroOutVariables()
         {
             POmnt = 0;
             POCost = 0.0m;
@@ -670,7 +670,7 @@ namespace ITInfrastructure
         private void btnBalanceSummary_Click(object sender, EventArgs e)
         {
             CheckIfDirectoryExists();
-            outputfile = new StreamWriter(dataFolderPathh +@"\"+ DateTime.Now.ToLongDateString() + "Balance Summary" + secondFileNum + ".csv");
+            outputfile = new StreamWriter(dataFolderPath +@"\"+ DateTime.Now.ToLongDateString() + "Balance Summary" + secondFileNum + ".csv");
             secondFileNum++;
             ConnectToDatabase();
             outputfile.Write(outputfile.NewLine);
@@ -810,17 +810,15 @@ namespace ITInfrastructure
             }
             outputfile.Close();
              DisconnectFromDatabase();
-            ZoryOutVariables();
-            MessageBox.Show("Data exported successfully to " + dataFolderPathh);
+            ZeroOutVariables();
+            MessageBox.Show("Data exported successfully to " + dataFolderPath);
         }
 
-        private void CreateFileForOutput(string FileeName)
+        private void CreateFileForOutput(string fileName)
         {
-            string FName = FileeName;
-
             try
             {
-                outputfile = new StreamWriter(@"C:\DataOutput\" + FName + ".csv");
+                outputfile = new StreamWriter(dataFolderPath + @"\" + fileName + ".csv");
                 SendToExcel();
             }
             catch (Exception er)
@@ -836,7 +834,7 @@ namespace ITInfrastructure
 
         private void btnFolders_Click(object sender, EventArgs e)
         {
-            Process.Start("explorer.exe", dataFolderPathh);
+            Process.Start("explorer.exe", dataFolderPath);
         }
 
 
