@@ -49,7 +49,7 @@ namespace ITInfrastructure.Tests
             Click(vendor, "btnFirstV");
             Assert.Equal("Jones", lastName.Text);
 
-            ComboBox search = Find<ComboBox>(vendor, "cboVentSearch");
+            ComboBox search = Find<ComboBox>(vendor, "cboVendSearch");
             Assert.Equal(new[] { "(2) ,Jones, Bob", "(1) ,Smith, Ann" }, search.Items.Cast<string>());
             search.SelectedIndex = 1;
             Assert.Equal("Smith", lastName.Text);

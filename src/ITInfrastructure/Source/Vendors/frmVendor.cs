@@ -240,7 +240,7 @@ namespace ITInfrastructure
                     txtPhone.ReadOnly = true;
                     txtEmail.ReadOnly = true; 
                     //auto suggest
-                    cboVentSearch.Enabled = true; 
+                    cboVendSearch.Enabled = true; 
                     break;
 
                 default://Edit and New  mode
@@ -273,7 +273,7 @@ namespace ITInfrastructure
                     txtPhone.ReadOnly = false;
                     txtEmail.ReadOnly = false;
                     //auto suggest
-                    cboVentSearch.Enabled = false;         
+                    cboVendSearch.Enabled = false;         
                     break;
             }//end switch
         } //end SetState
@@ -281,7 +281,7 @@ namespace ITInfrastructure
 
         #region Methods
 
-        private void cboVentSearch_SelectedIndexChanged(object sender, EventArgs e)
+        private void cboVendSearch_SelectedIndexChanged(object sender, EventArgs e)
         {
             //Auto Suggest Box in theory ensures that records exist if so skip
             if (!newVendor)
@@ -289,7 +289,7 @@ namespace ITInfrastructure
                 string myvendorID;
                 int idIndex;
                 int idIndex2;
-                string myGrabbedString = cboVentSearch.SelectedItem.ToString();
+                string myGrabbedString = cboVendSearch.SelectedItem.ToString();
                 //grabs the text from auto suggest box from value within parenthesis 
                 //and does a find of associated id
                 try
@@ -315,13 +315,13 @@ namespace ITInfrastructure
         private void FillcboSearchBox()
         {
             //clear comboBox and items from previous search
-            cboVentSearch.Items.Clear();
+            cboVendSearch.Items.Clear();
 
             if (vendorTable.Rows.Count > 0)
             {
                 for (int n = 0; n < vendorTable.Rows.Count; n++)
                 {
-                   cboVentSearch.Items.Add(VendorListings(vendorTable.Rows[n]["VendorID"].ToString(), vendorTable.Rows[n]["vendLName"].ToString(),vendorTable.Rows[n]["vendFName"].ToString()));
+                   cboVendSearch.Items.Add(VendorListings(vendorTable.Rows[n]["VendorID"].ToString(), vendorTable.Rows[n]["vendLName"].ToString(),vendorTable.Rows[n]["vendFName"].ToString()));
                 }//end for
             }
         } //FillcboSearchBox
@@ -621,12 +621,12 @@ namespace ITInfrastructure
 
         #region Navigation Button Code  
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btnFirst_Click(object sender, EventArgs e)
         {
             vendorManager.Position = -1;
         }//end moveFirst
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnLast_Click(object sender, EventArgs e)
         {
             vendorManager.Position = vendorTable.Rows.Count - 1;
         }//end MoveLast
@@ -1012,7 +1012,7 @@ namespace ITInfrastructure
 
         #region Windows Form Designer generated code
 
-        private ComboBox cboVentSearch;
+        private ComboBox cboVendSearch;
         private TextBox txtCompany;
         private TextBox txtCountry;
         private TextBox txtCity;
@@ -1067,7 +1067,7 @@ namespace ITInfrastructure
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(frmVendor));
-            this.cboVentSearch = new ComboBox();
+            this.cboVendSearch = new ComboBox();
             this.txtCompany = new TextBox();
             this.txtCountry = new TextBox();
             this.txtCity = new TextBox();
@@ -1111,16 +1111,16 @@ namespace ITInfrastructure
             this.groupBox3.SuspendLayout();
             this.SuspendLayout();
             // 
-            // cboVentSearch
+            // cboVendSearch
             // 
-            this.cboVentSearch.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.cboVentSearch.FormattingEnabled = true;
-            this.cboVentSearch.Location = new Point(94, 39);
-            this.cboVentSearch.Name = "cboVentSearch";
-            this.cboVentSearch.Size = new Size(249, 21);
-            this.cboVentSearch.TabIndex = 1;
-            this.cboVentSearch.TabStop = false;
-            this.cboVentSearch.SelectedIndexChanged += new EventHandler(this.cboVentSearch_SelectedIndexChanged);
+            this.cboVendSearch.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cboVendSearch.FormattingEnabled = true;
+            this.cboVendSearch.Location = new Point(94, 39);
+            this.cboVendSearch.Name = "cboVendSearch";
+            this.cboVendSearch.Size = new Size(249, 21);
+            this.cboVendSearch.TabIndex = 1;
+            this.cboVendSearch.TabStop = false;
+            this.cboVendSearch.SelectedIndexChanged += new EventHandler(this.cboVendSearch_SelectedIndexChanged);
             // 
             // txtCompany
             // 
@@ -1378,7 +1378,7 @@ namespace ITInfrastructure
             this.btnLastV.TabStop = false;
             this.btnLastV.Text = ">|";
             this.btnLastV.UseVisualStyleBackColor = true;
-            this.btnLastV.Click += new EventHandler(this.button1_Click);
+            this.btnLastV.Click += new EventHandler(this.btnLast_Click);
             // 
             // btnFirstV
             // 
@@ -1389,7 +1389,7 @@ namespace ITInfrastructure
             this.btnFirstV.TabStop = false;
             this.btnFirstV.Text = "|<";
             this.btnFirstV.UseVisualStyleBackColor = true;
-            this.btnFirstV.Click += new EventHandler(this.button2_Click);
+            this.btnFirstV.Click += new EventHandler(this.btnFirst_Click);
             // 
             // btnEditV
             // 
@@ -1508,7 +1508,7 @@ namespace ITInfrastructure
             this.groupBox3.BackColor = Color.LightSkyBlue;
             this.groupBox3.Controls.Add(this.label14);
             this.groupBox3.Controls.Add(this.txtPhone);
-            this.groupBox3.Controls.Add(this.cboVentSearch);
+            this.groupBox3.Controls.Add(this.cboVendSearch);
             this.groupBox3.Controls.Add(this.txtCompany);
             this.groupBox3.Controls.Add(this.txtCountry);
             this.groupBox3.Controls.Add(this.txtFirstName);
