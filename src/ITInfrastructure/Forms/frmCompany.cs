@@ -146,7 +146,7 @@ namespace ITInfrastructure
                 SetAppState("edit");
                 btnSave.PerformClick();
                 ShowPhoto();
-                SetAppState("view"); ;
+                SetAppState("view");
             }
         }
 
@@ -189,10 +189,10 @@ namespace ITInfrastructure
         {
             try
             {
-                Rectangle rect5 = this.ClientRectangle;
+                Rectangle rect = this.ClientRectangle;
                 using (System.Drawing.Drawing2D.LinearGradientBrush brsh =
-                    new System.Drawing.Drawing2D.LinearGradientBrush(rect5, Color.LightGreen, Color.LightSkyBlue, 70f))
-                    e.Graphics.FillRectangle(brsh, rect5);
+                    new System.Drawing.Drawing2D.LinearGradientBrush(rect, Color.LightGreen, Color.LightSkyBlue, 70f))
+                    e.Graphics.FillRectangle(brsh, rect);
             }
             catch (System.Exception)
             {
