@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -57,7 +58,23 @@ namespace ITInfrastructure.Tests
             });
 
             Assert.Equal(jpg, Scalar("SELECT CmpLogo FROM tblCompanyinformation"));
+            Image shown = Find<PictureBox>(company, "picLogo").Image;
+            Assert.NotNull(shown);
+
+            // Save shows the logo again and lets go of the picture it showed before
+            Click(company, "btnEdit");
+            Click(company, "btnSave");
             Assert.NotNull(Find<PictureBox>(company, "picLogo").Image);
+            Assert.Throws<ArgumentException>(() => shown.Width);
+        }
+
+        [Fact]
+        public void CompanyWindowOpensWhenThereIsNoCompanyRow()
+        {
+            Execute("DELETE FROM tblCompanyinformation");
+            Click(main, "btnCompany");
+
+            Assert.True(Window<frmCompany>().Visible);
         }
     }
 }

@@ -86,12 +86,14 @@ namespace ITInfrastructure
 
         private void ShowPhoto()
         {
-            logo = companyTable.Rows[0]["CmpLogo"].ToString();
+            logo = companyTable.Rows.Count > 0 ? companyTable.Rows[0]["CmpLogo"].ToString() : "";
             if (!logo.Equals(""))
             {
                 try
                 {
+                    Image shownLogo = picLogo.Image;
                     picLogo.Image = Image.FromFile(logo);
+                    if (shownLogo != null) shownLogo.Dispose();
                 }
                 catch (Exception err)
                 {
