@@ -77,6 +77,15 @@ namespace ITInfrastructure.Tests
         }
 
         [Fact]
+        public void DeleteWithNoVendorsLeavesTheWindowOpen()
+        {
+            frmVendor vendor = OpenVendors();
+            Click(vendor, "btnDeleteV");
+
+            Assert.True(vendor.Visible);
+        }
+
+        [Fact]
         public void LeavingCityAddsOnlyACityNotYetListed()
         {
             Execute("INSERT INTO tblCity (City) VALUES ('Boston')");

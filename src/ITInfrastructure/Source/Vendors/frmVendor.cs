@@ -708,7 +708,7 @@ namespace ITInfrastructure
         {
             //this will remove current record from the data table
             //physically deletes it once we save back to the database
-            vendorManager.RemoveAt(vendorManager.Position);
+            if (vendorManager.Count > 0) vendorManager.RemoveAt(vendorManager.Position);
             SetState("View");
         }
         #endregion
@@ -756,6 +756,8 @@ namespace ITInfrastructure
             {
                 //close temp stuff 
                 stateCommand.Dispose(); stateAdapter.Dispose(); stateTable.Dispose();
+                stateReader.Close();
+                stateReader.Dispose();
                 Thread.Sleep(100);
                 //reinitialize other city connection objects 
                 //so we can fill combobox again and allow overwriting 
@@ -786,6 +788,8 @@ namespace ITInfrastructure
             {
                 //close and dispose command,table & connections
                 zipCommand.Dispose(); zipAdapter.Dispose(); zipTable.Dispose();
+                zipReader.Close();
+                zipReader.Dispose();
                 Thread.Sleep(100);
                 //reinitialize other city connection objects 
                 //so we can fill combobox again and allow overwriting 
