@@ -14,9 +14,11 @@ namespace ITInfrastructure.Tests
             // The report writes under its Windows folder name C:\DataOutput, which here is a
             // name in the working folder.
             Directory.SetCurrentDirectory(Application.StartupPath);
+            foreach (string export in Directory.GetFiles(Application.StartupPath, @"C:\DataOutput\*"))
+                File.Delete(export);
             Execute("INSERT INTO tblVendors (VendorID, VendCompany, VendLName, VendFName) VALUES (1, 'Acme Parts', 'Smith', 'Ann');" +
                     "INSERT INTO tblPurchase VALUES (1, 1, '2026-03-15 00:00:00', 1.5, 2.5, 100, 0), (2, 1, '2026-03-20 00:00:00', 0, 0, 11, 0);" +
-                    "INSERT INTO tblPurchaseCart (POID, POItemID, POItemAmount, PODescription, POCost) VALUES (1, 1, 2, 'Router', 40), (1, 2, 3, 'Cable', 5), (2, 3, 1, 'Switch', 10);" +
+                    "INSERT INTO tblPurchaseCart (POID, POItemID, POItemAmount, PODescription, POCost) VALUES (1, 1, 2, 'Router', 40), (1, 2, 3, 'Cable, 2m', 5), (2, 3, 1, 'Switch', 10);" +
                     "INSERT INTO tblCustomers VALUES (1, 'Doe', 'J', 'Jane');" +
                     "INSERT INTO tblInvoice VALUES (1, 1, '2026-04-01 00:00:00'), (2, 1, '2026-04-02 00:00:00');" +
                     "INSERT INTO tblInvoiceCart (IDinvoice, invItemID, invItemAmount, invItemDescription, invItemCost, invTax, invDuty, invItemTotal) VALUES (1, 1, 1, 'Router sold', 60, 3, 0, 63), (1, 3, 1, 'Switch sold', 20, 0, 0, 20);");
@@ -25,9 +27,10 @@ namespace ITInfrastructure.Tests
             report = Window<frmReport03>();
         }
 
-        string Export(string button, string fileName)
+        // Exports from the report window open last.
+        static string Export(string button, string fileName)
         {
-            Assert.StartsWith("Data exported successfully", Message(() => Click(report, button)));
+            Assert.StartsWith("Data exported successfully", Message(() => Click(Window<frmReport03>(), button)));
             return File.ReadAllText(@"C:\DataOutput\" + DateTime.Now.ToLongDateString() + fileName);
         }
 
@@ -46,10 +49,15 @@ namespace ITInfrastructure.Tests
             string csv = Export("btnExcel", "Purchase to Invoice0.csv");
 
             Assert.Contains("Acme Parts", csv);
-            Assert.Contains(",1,2,Router,", csv);
-            Assert.Contains(",1,3,Cable,", csv);
-            Assert.Contains(",1,1,Router sold,", csv);
+            Assert.Contains(",1,2,\"Router\",", csv);
+            Assert.Contains(",1,3,\"Cable, 2m\",", csv);
+            Assert.Contains(",1,1,\"Router sold\",", csv);
             AssertTotals(csv);
+
+            // opened again the same day, the window writes a new file beside the first
+            report.Close();
+            Click(Window<frmReports>(), "btnReport03");
+            Export("btnExcel", "Purchase to Invoice0 1.csv");
         }
 
         [Fact]
@@ -62,6 +70,11 @@ namespace ITInfrastructure.Tests
 
             Assert.Contains("Acme Parts", csv);
             Assert.DoesNotContain("Router", csv);
+
+            // the chosen days are whole days: a purchase on the first and last day is in
+            Find<DateTimePicker>(report, "dateTimeFrom").Value = new DateTime(2026, 3, 15, 12, 0, 0);
+            Find<DateTimePicker>(report, "dateTimeTo").Value = new DateTime(2026, 3, 15, 12, 0, 0);
+            Assert.Contains("Router", Export("btnExcel", "Purchase to Invoice1.csv"));
         }
 
         [Fact]

@@ -428,7 +428,7 @@ namespace ITInfrastructure
         private void btnExcel_Click(object sender, EventArgs e)
         {
             CheckIfDirectoryExists();
-            outputfile= new StreamWriter(dataFolderPath +@"\"+ DateTime.Now.ToLongDateString() + "Purchase to Invoice" + firstFileNum + ".csv");
+            outputfile= new StreamWriter(MakeUnique(dataFolderPath +@"\"+ DateTime.Now.ToLongDateString() + "Purchase to Invoice" + firstFileNum + ".csv").FullName);
             ConnectToDatabase();
             SendToExcel();
             firstFileNum++;
@@ -453,7 +453,7 @@ namespace ITInfrastructure
                 {
                     if (chkSortByDate.Checked)
                     {
-                        if (DateTime.Parse(purchaseTable.Rows[j]["PurDate"].ToString()) > dateTimeFrom.Value && DateTime.Parse(purchaseTable.Rows[j]["PurDate"].ToString()) < dateTimeTo.Value)
+                        if (DateTime.Parse(purchaseTable.Rows[j]["PurDate"].ToString()).Date >= dateTimeFrom.Value.Date && DateTime.Parse(purchaseTable.Rows[j]["PurDate"].ToString()).Date <= dateTimeTo.Value.Date)
                         {
                             if (venID == Convert.ToInt64(purchaseTable.Rows[j]["IDVendor"]))
                             {
@@ -472,7 +472,7 @@ namespace ITInfrastructure
                                     {
                                         outputfile.Write("," + purchaseCartTable.Rows[z]["POID"].ToString() + ",");
                                         outputfile.Write(purchaseCartTable.Rows[z]["POItemAmount"].ToString() + ",");
-                                        outputfile.Write(purchaseCartTable.Rows[z]["PODescription"].ToString() + ",");
+                                        outputfile.Write("\"" + purchaseCartTable.Rows[z]["PODescription"].ToString().Replace("\"", "\"\"") + "\"" + ",");
                                         outputfile.Write("\"" + purchaseTable.Rows[j]["PurItemTax"].ToString() + "\"" + ",");
                                         outputfile.Write("\"" + purchaseTable.Rows[j]["PurItemDuty"].ToString() + "\"" + ",");
                                         outputfile.Write("\"" + purchaseTable.Rows[j]["PurTotalpaid"].ToString() + "\"" + ",");
@@ -512,7 +512,7 @@ namespace ITInfrastructure
                                 {
                                     outputfile.Write("," + purchaseCartTable.Rows[z]["POID"].ToString() + ",");
                                     outputfile.Write(purchaseCartTable.Rows[z]["POItemAmount"].ToString() + ",");
-                                    outputfile.Write(purchaseCartTable.Rows[z]["PODescription"].ToString() + ",");
+                                    outputfile.Write("\"" + purchaseCartTable.Rows[z]["PODescription"].ToString().Replace("\"", "\"\"") + "\"" + ",");
                                     outputfile.Write("\"" + purchaseTable.Rows[j]["PurItemTax"].ToString() + "\"" + ",");
                                     outputfile.Write("\"" + purchaseTable.Rows[j]["PurItemDuty"].ToString() + "\"" + ",");
                                     outputfile.Write("\"" + purchaseTable.Rows[j]["PurTotalpaid"].ToString() + "\"" + ",");
@@ -555,7 +555,7 @@ namespace ITInfrastructure
                 {
                     if (chkSortByDate.Checked)
                     {
-                        if (DateTime.Parse(invoiceTable.Rows[L]["invDate"].ToString()) > dateTimeFrom.Value && DateTime.Parse(invoiceTable.Rows[L]["invDate"].ToString()) < dateTimeTo.Value)
+                        if (DateTime.Parse(invoiceTable.Rows[L]["invDate"].ToString()).Date >= dateTimeFrom.Value.Date && DateTime.Parse(invoiceTable.Rows[L]["invDate"].ToString()).Date <= dateTimeTo.Value.Date)
                         {
                             if (cusID == Convert.ToInt64(invoiceTable.Rows[L]["IDcustomer"]))
                             {
@@ -574,7 +574,7 @@ namespace ITInfrastructure
                                     {
                                         outputfile.Write("," + invoiceCartTable.Rows[z]["IDinvoice"].ToString() + "" + ",");
                                         outputfile.Write(invoiceCartTable.Rows[z]["invItemAmount"].ToString() + ",");
-                                        outputfile.Write(invoiceCartTable.Rows[z]["invItemDescription"].ToString() + ",");
+                                        outputfile.Write("\"" + invoiceCartTable.Rows[z]["invItemDescription"].ToString().Replace("\"", "\"\"") + "\"" + ",");
                                         outputfile.Write("\"" + invoiceCartTable.Rows[z]["invItemCost"].ToString() + "\"" + ",");
                                         outputfile.Write("\"" + invoiceCartTable.Rows[z]["invTax"].ToString() + "\"" + ",");
                                         outputfile.Write("\"" + invoiceCartTable.Rows[z]["invDuty"].ToString() + "\"" + ",");
@@ -609,7 +609,7 @@ namespace ITInfrastructure
                                 {
                                     outputfile.Write("," + invoiceCartTable.Rows[z]["IDinvoice"].ToString() + "" + ",");
                                     outputfile.Write(invoiceCartTable.Rows[z]["invItemAmount"].ToString() + ",");
-                                    outputfile.Write(invoiceCartTable.Rows[z]["invItemDescription"].ToString() + ",");
+                                    outputfile.Write("\"" + invoiceCartTable.Rows[z]["invItemDescription"].ToString().Replace("\"", "\"\"") + "\"" + ",");
                                     outputfile.Write("\"" + invoiceCartTable.Rows[z]["invItemCost"].ToString() + "\"" + ",");
                                     outputfile.Write("\"" + invoiceCartTable.Rows[z]["invTax"].ToString() + "\"" + ",");
                                     outputfile.Write("\"" + invoiceCartTable.Rows[z]["invDuty"].ToString() + "\"" + ",");
@@ -670,7 +670,7 @@ namespace ITInfrastructure
         private void btnBalanceSummary_Click(object sender, EventArgs e)
         {
             CheckIfDirectoryExists();
-            outputfile = new StreamWriter(dataFolderPath +@"\"+ DateTime.Now.ToLongDateString() + "Balance Summary" + secondFileNum + ".csv");
+            outputfile = new StreamWriter(MakeUnique(dataFolderPath +@"\"+ DateTime.Now.ToLongDateString() + "Balance Summary" + secondFileNum + ".csv").FullName);
             secondFileNum++;
             ConnectToDatabase();
             outputfile.Write(outputfile.NewLine);
@@ -689,7 +689,7 @@ namespace ITInfrastructure
                 {
                     if (chkSortByDate.Checked)
                     {
-                        if (DateTime.Parse(purchaseTable.Rows[j]["PurDate"].ToString()) > dateTimeFrom.Value && DateTime.Parse(purchaseTable.Rows[j]["PurDate"].ToString()) < dateTimeTo.Value)
+                        if (DateTime.Parse(purchaseTable.Rows[j]["PurDate"].ToString()).Date >= dateTimeFrom.Value.Date && DateTime.Parse(purchaseTable.Rows[j]["PurDate"].ToString()).Date <= dateTimeTo.Value.Date)
                         {
                             if (venID == Convert.ToInt64(purchaseTable.Rows[j]["IDVendor"]))
                             {
@@ -758,7 +758,7 @@ namespace ITInfrastructure
                 {
                     if (chkSortByDate.Checked)
                     {
-                        if (DateTime.Parse(invoiceTable.Rows[L]["invDate"].ToString()) > dateTimeFrom.Value && DateTime.Parse(invoiceTable.Rows[L]["invDate"].ToString()) < dateTimeTo.Value)
+                        if (DateTime.Parse(invoiceTable.Rows[L]["invDate"].ToString()).Date >= dateTimeFrom.Value.Date && DateTime.Parse(invoiceTable.Rows[L]["invDate"].ToString()).Date <= dateTimeTo.Value.Date)
                         {
                             if (cusID == Convert.ToInt64(invoiceTable.Rows[L]["IDcustomer"]))
                             {
