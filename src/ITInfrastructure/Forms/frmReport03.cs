@@ -153,12 +153,18 @@ namespace ITInfrastructure
                 customerCommand.Dispose();
                 customerAdapter.Dispose();
                 customerTable.Dispose();
+                invoiceCommand.Dispose();
+                invoiceAdapter.Dispose();
+                invoiceTable.Dispose();
                 invoiceCartCommand.Dispose();
                 invoiceCartAdapter.Dispose();
                 invoiceCartTable.Dispose();
                 purchaseCartCommand.Dispose();
                 purchaseCartAdapter.Dispose();
                 purchaseCartTable.Dispose();
+                purchaseCommand.Dispose();
+                purchaseAdapter.Dispose();
+                purchaseTable.Dispose();
                 vendorCommand.Dispose();
                 vendorAdapter.Dispose();
                 vendorTable.Dispose();
@@ -315,6 +321,7 @@ namespace ITInfrastructure
 
             Pen pen = new Pen(Color.Black, 3);
             e.Graphics.DrawRectangle(pen, e.MarginBounds.Left, e.MarginBounds.Top, e.MarginBounds.Width, 100);
+            pen.Dispose();
 
             Font printFont = new Font("Courier New", 14, FontStyle.Bold);
             e.Graphics.DrawString("Purchase vs Sales", printFont, Brushes.Black, e.MarginBounds.Left + 50, 130);
@@ -410,6 +417,7 @@ namespace ITInfrastructure
             {                
                 pageNumber = 1;
             }
+            printFont.Dispose();
         } 
         #endregion
 
